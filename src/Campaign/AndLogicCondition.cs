@@ -1,0 +1,40 @@
+using Quanevio.Common.Model;
+using Quanevio.Serialisation;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+
+namespace Quanevio.Campaign
+{
+    /// <summary>
+    /// Type is fixed to "and"; assigning Conditions records "conditions" even when the list is null
+    /// or empty.
+    /// </summary>
+    public class AndLogicCondition : LogicCondition, HasTypeAttribute, HasInitialisedData
+    {
+        private IList<LogicCondition> conditions;
+
+        [JsonIgnore]
+        public IList<string> InitialisedFields { get; } = new List<string>();
+
+        public string Type
+        {
+            get { return "and"; }
+        }
+
+        /// <summary>
+        /// The nested conditions can be any LogicCondition subtype, so the custom converter is
+        /// used.
+        /// </summary>
+        [JsonConverter(typeof(QuanevioJsonConverter))]
+        public IList<LogicCondition> Conditions
+        {
+            get { return conditions; }
+            set 
+            {
+                InitialisedFields.Add("conditions");
+                conditions = value; 
+            }
+        }
+    }
+}

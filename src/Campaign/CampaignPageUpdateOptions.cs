@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace Quanevio.Campaign
+{
+    /// <summary>
+    /// Options for FitCampaignPagesService.UpdateCampaignPage API
+    /// <para>Update a page.</para>
+    /// </summary>
+    public class CampaignPageUpdateOptions : AbstractCampaignPageIdOptions
+    {
+
+        /// <summary>
+        /// Indicates which nested fields should be expanded into detailed objects.
+        /// <para>
+        /// Fields: CampaignSnapshot
+        /// </para>
+        /// <para>
+        /// Query param: ?expand
+        /// </para>
+        /// </summary>
+        public IList<string> Expand { get; set; }
+
+        /// <summary>
+        /// If set to true, the page will publish at the same time as the update distribution call is made. Defaults to false.
+        /// <para>
+        /// Query param: ?published
+        /// </para>
+        /// </summary>
+        public bool? Published { get; set; }
+    }
+}

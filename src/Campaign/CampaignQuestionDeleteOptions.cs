@@ -1,0 +1,10 @@
+namespace Quanevio.Campaign
+{
+    /// <summary>
+    /// Options for FitCampaignQuestionsService.DeleteCampaignQuestion API
+    /// <para>Delete an question.</para>
+    /// </summary>
+    public class CampaignQuestionDeleteOptions : AbstractCampaignQuestionIdOptions
+    {
+    }
+}

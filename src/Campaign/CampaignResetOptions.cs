@@ -1,0 +1,10 @@
+namespace Quanevio.Campaign
+{
+    /// <summary>
+    /// Options for FitCampaignsService.ResetCampaign API
+    /// <para>Reset the campaign.</para>
+    /// </summary>
+    public class CampaignResetOptions : AbstractCampaignIdOptions
+    {
+    }
+}

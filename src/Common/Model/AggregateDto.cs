@@ -1,0 +1,10 @@
+namespace Quanevio.Common.Model
+{
+    /// <summary>
+    /// A DTO identified by a string Id.
+    /// </summary>
+    public interface AggregateDto
+    {
+        string Id { get; }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Quanevio.Exceptions
+{
+    /// <summary>
+    /// Error body shape from the API. The "params" entries are per-field validation errors.
+    /// </summary>
+    public class QuanevioError
+    {
+        public string Type { get; set; }
+
+        public string Message { get; set; }
+
+        [JsonProperty("params")]
+        public List<ParameterError> ValidationErrors { get; set; } = new List<ParameterError>();
+
+        public string DetailedMessage
+        {
+            get
+            {
+                var validationErrors = ValidationErrors;
+                // Example: Message "Bad" with one error gives "Bad Errors: ParameterError [name=x,
+                // message=y]". With none, it is just "Bad".
+                return (validationErrors?.Count > 0)
+                    ? Message + " Errors: " + string.Join<ParameterError>(", ", validationErrors)
+                    : Message;
+            }
+        }
+    }
+}

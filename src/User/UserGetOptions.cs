@@ -1,0 +1,45 @@
+namespace Quanevio.User
+{
+  using System.Collections.Generic;
+  using Quanevio.Common.Option;
+
+  /// <summary>
+  /// Options for reading one user; Uuid and SiteUrl reject null and empty.
+  /// </summary>
+  public class UserGetOptions : ServiceOptions{
+    private string uuid;
+    public string Uuid
+    {
+      get { return this.uuid; }
+      set
+      {
+        if (string.IsNullOrEmpty(value))
+        {
+          throw new System.ArgumentException("uuid must not be null");
+        }
+        this.uuid = value;
+      }
+    }
+
+    private string siteUrl;
+    public string SiteUrl
+    {
+      get { return this.siteUrl; }
+      set
+      {
+        if (string.IsNullOrEmpty(value))
+        {
+          throw new System.ArgumentException("siteUrl must not be null");
+        }
+        this.siteUrl = value;
+      }
+    }
+
+    /// <summary>
+    /// Plain bools default to false.
+    /// </summary>
+    public bool WithStats{ get; set; }
+    public bool WithPersonalization{ get; set; }
+    public IList<string> Properties { get; set; }
+  }
+}
