@@ -14,7 +14,7 @@ namespace Quanevio.Analytics
 
 		public string Type {
 			get {
-				return "point";
+				return "user";
 			}
 		}
 

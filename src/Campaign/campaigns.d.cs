@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Quanevio.Common.Data;
 using Quanevio.Common.Model;
 using Quanevio.Common.Service;
-using Quanevio.Common.Util;
 using Quanevio.Http;
 using Quanevio.Util;
 

@@ -5,7 +5,7 @@ namespace Quanevio.Exceptions
     /// <summary>
     /// Keeps the JSON text that failed, for diagnosis.
     /// </summary>
-    public class JsonProcessingException : QuanevioException
+    public partial class JsonProcessingException : QuanevioException
     {
         public JsonProcessingException(
             string message,
@@ -14,6 +14,7 @@ namespace Quanevio.Exceptions
             : base(message, innerException)
         {
             JsonString = jsonString;
+            Json = jsonString;
         }
 
         public string JsonString { get; }

@@ -6,13 +6,8 @@ namespace Quanevio.Exceptions
     /// <summary>
     /// Raised when JSON cannot be turned into a model, carrying the raw JSON text that failed.
     /// </summary>
-    public class JsonProcessingException : Exception
+    public partial class JsonProcessingException
     {
         public string Json { get; private set; }
-
-        public JsonProcessingException(string message, string json, Exception inner = null) : base(message, inner)
-        {
-            Json = json;
-        }
     }
 }

@@ -137,6 +137,8 @@ namespace Quanevio.Http
         {
             // Example: informational version "2.3.1" gives "Quanevio/2.3.1; DotNet".
             userAgent = string.Format("Quanevio/{0}; DotNet", GetApiVersion());
+            // RestSharp sends its own UserAgent in place of a User-Agent request header.
+            client.UserAgent = userAgent;
         }
 
         public string GetApiVersion()

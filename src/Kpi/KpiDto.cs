@@ -32,6 +32,26 @@ namespace Quanevio.Kpi
         public IList<TagDto> Tags { get; set; }
     }
 
+    /// <summary>
+    /// A KPI of the site, as read back, with its translations, RAG ranges and what it tracks.
+    /// </summary>
+    public class KpiDto : AggregateDto
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public IList<KpiTranslationDto> Translations { get; set; }
+        public RedAmberGreenDto RedAmberGreen { get; set; }
+        public TrackedDto Tracked { get; set; }
+    }
+
+    /// <summary>
+    /// Base of the KPI target classes.
+    /// </summary>
+    public abstract class AbstractKpiTarget
+    {
+    }
+
     public class KpiTargetDto: AbstractKpiTarget, AggregateDto, HasTags
     {
         public string Id { get; set; }

@@ -6,7 +6,7 @@ namespace Quanevio.Serialisation
     /// <summary>
     /// Interface to present a common API for serialising/deserialising to JSON
     /// </summary>
-    public interface IJsonSerialiser : ISerializer, IDeserializer
+    public partial interface IJsonSerialiser : ISerializer, IDeserializer
     {
         /// <summary>
         /// Hides the inherited Serialize so that one JSON serialiser serves both request bodies and

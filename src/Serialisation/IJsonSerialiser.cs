@@ -7,7 +7,7 @@ namespace Quanevio.Serialisation
     /// <summary>
     /// One object serves RestSharp as both the request serializer and the response deserializer.
     /// </summary>
-    public interface IJsonSerialiser : ISerializer, IDeserializer
+    public partial interface IJsonSerialiser : ISerializer, IDeserializer
     {
     }
 }

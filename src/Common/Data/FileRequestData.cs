@@ -1,11 +1,12 @@
 using System.IO;
+using Quanevio.Common.Model;
 using Quanevio.Util;
 
 namespace Quanevio.Common.Data
 {
     using System;
     using System.Collections.Generic;
-    using System.Web;
+    using HeyRed.Mime;
     using Newtonsoft.Json;
 
     /// <summary>
@@ -38,7 +39,7 @@ namespace Quanevio.Common.Data
 
         private static string ContentTypeOf(string filePath)
         {
-            return MimeMapping.GetMimeMapping(filePath);
+            return MimeTypesMap.GetMimeType(filePath);
         }
 
         public FileRequestData(Stream stream, string fileName, string contentType = null) :
