@@ -29,7 +29,7 @@ namespace Quanevio.Point
     }
     
     /// <summary>
-    /// Same SiteUrl rule as PointGetListOptions. Expand is never read by GetPointWallets.
+    /// Same SiteUrl rule as PointGetListOptions. Expand is sent as the expand query values.
     /// </summary>
     public class PointWalletsGetListOptions: ServiceOptions
     {

@@ -230,7 +230,8 @@ namespace Quanevio.Point
                 .SetSiteUrl(POINTS_SITE_WALLETS_URI, options.SiteUrl)
                 .pageSize(options.PageSize)
                 .pageAfter(options.PageAfter)
-                .pageBefore(options.PageBefore);
+                .pageBefore(options.PageBefore)
+                .expand(options.Expand);
 
             return client.Request<CursorResponseEntity<PointWalletDto>>(url, DefaultHttpClient.HttpMethod.GET,
                 requestOptions);

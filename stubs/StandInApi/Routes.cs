@@ -14,6 +14,68 @@ namespace StandInApi
             "PUT    /v1/webhooks/{id}            update     webhooks",
             "DELETE /v1/webhooks/{id}            delete     webhooks",
 
+            // Data stores
+            "POST   /v1/{site}/data_stores       create     dataStores",
+            "GET    /v1/{site}/data_stores       list       dataStores",
+            "DELETE /v1/{site}/data_stores       bulkDelete dataStores",
+            "DELETE /v1/data_stores              bulkDelete dataStores",
+            "GET    /v1/data_stores/{id}         get        dataStores",
+            "PUT    /v1/data_stores/{id}         update     dataStores",
+            "DELETE /v1/data_stores/{id}         delete     dataStores",
+            "POST   /v1/data_stores/{id}/clone   clone      dataStores",
+
+            // Custom fields
+            "POST   /v1/{site}/custom_fields     create     customFields",
+            "GET    /v1/{site}/custom_fields     list       customFields",
+            "DELETE /v1/custom_fields            bulkDelete customFields",
+            "GET    /v1/custom_fields/{id}       get        customFields",
+            "PUT    /v1/custom_fields/{id}       update     customFields",
+            "DELETE /v1/custom_fields/{id}       delete     customFields",
+            "POST   /v1/custom_fields/{id}/clone clone      customFields",
+
+            // Leaderboards
+            "POST   /v1/{site}/leaderboards      create     leaderboards",
+            "GET    /v1/{site}/leaderboards      list       leaderboards",
+            "DELETE /v1/leaderboards             bulkDelete leaderboards",
+            "GET    /v1/leaderboards/{id}        get        leaderboards",
+            "PUT    /v1/leaderboards/{id}        update     leaderboards",
+            "DELETE /v1/leaderboards/{id}        delete     leaderboards",
+            "POST   /v1/leaderboards/{id}/clone  clone      leaderboards",
+            "POST   /v1/leaderboards/{id}/rank   record     leaderboards doc",
+            "POST   /v1/leaderboards/{id}/regenerate record leaderboards doc",
+
+            // Media
+            "POST   /v1/media                    create     media",
+            "GET    /v1/media                    list       media cursor",
+            "DELETE /v1/media                    bulkDelete media",
+            "GET    /v1/media/keywords           list       mediaKeywords",
+            "GET    /v1/media/{mediaId}          get        media mediaId=id",
+            "PUT    /v1/media/{mediaId}          update     media mediaId=id",
+            "DELETE /v1/media/{mediaId}          delete     media mediaId=id",
+
+            // Notifications, made by the hosted service: loaded as data
+            "GET    /v1/{site}/notifications     list       notifications",
+            "GET    /v1/notifications/activity/{id} list    notifications id=activityId",
+            "GET    /v1/notifications/{id}       get        notifications",
+            "POST   /v1/notifications/{id}/clear record     notifications",
+            "POST   /v1/notifications/clear      record     notifications",
+
+            // Points
+            "POST   /v1/{site}/points            create     points",
+            "GET    /v1/{site}/points            list       points",
+            "DELETE /v1/points                   bulkDelete points",
+            "GET    /v1/points/{id}              get        points",
+            "PUT    /v1/points/{id}              update     points",
+            "DELETE /v1/points/{id}              delete     points",
+            "POST   /v1/points/{id}/clone        clone      points",
+            "POST   /v1/points/{id}/image        update     points",
+            "POST   /v1/points/{id}/custom_fields update    points",
+            "PUT    /v1/points/{id}/custom_fields update    points",
+            "DELETE /v1/points/{id}/custom_fields record    points doc",
+            "POST   /v1/points/{id}/custom_fields/image update points",
+            "GET    /v1/{site}/points/wallets    list       pointWallets cursor",
+            "GET    /v1/points/transactions/{id} list       pointTransactions id=activityId",
+
             // Site data that no client call creates
             "GET    /v1/sites/{site}             get        sites site=url",
             "GET    /v1/{site}/analytics         list       analytics one",

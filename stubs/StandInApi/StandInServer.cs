@@ -44,6 +44,9 @@ namespace StandInApi
         /// <summary>The headers of the last request, for a test to read.</summary>
         public NameValueCollection LastHeaders { get; private set; }
 
+        /// <summary>The URL of the last request, for a test to read.</summary>
+        public Uri LastUrl { get; private set; }
+
         /// <summary>Listens on 127.0.0.1 at the port given, or at a free one for 0.</summary>
         public void Start(int port = 0)
         {
@@ -115,6 +118,7 @@ namespace StandInApi
         {
             var request = context.Request;
             LastHeaders = new NameValueCollection(request.Headers);
+            LastUrl = request.Url;
             int status;
             JToken reply;
             try
@@ -195,8 +199,7 @@ namespace StandInApi
                     reply = Page(found, query, route.Reply);
                     return 200;
                 case "bulkDelete":
-                    var ids = new HashSet<string>(body?["ids"]?.Values<string>() ?? Enumerable.Empty<string>());
-                    foreach (var gone in found.Where(d => ids.Contains((string)d["id"])).ToList())
+                    foreach (var gone in Named(found, body))
                     {
                         Remove(route.Collection, gone);
                     }
@@ -235,15 +238,25 @@ namespace StandInApi
                     reply = copy;
                     return 200;
                 case "record":
-                    var calls = doc["calls"] as JArray ?? new JArray();
-                    calls.Add(new JObject { ["call"] = route.Name, ["body"] = body });
-                    doc["calls"] = calls;
+                    foreach (var target in body?["ids"] != null ? Named(found, body) : new List<JObject> { doc })
+                    {
+                        var calls = target["calls"] as JArray ?? new JArray();
+                        calls.Add(new JObject { ["call"] = route.Name, ["body"] = body });
+                        target["calls"] = calls;
+                    }
                     reply = route.Reply == "doc" ? doc : ok;
                     return 200;
                 default:
                     reply = doc;
                     return 200;
             }
+        }
+
+        /// <summary>The documents whose ids the body lists, or all found where it lists none.</summary>
+        private static List<JObject> Named(List<JObject> found, JObject body)
+        {
+            var ids = body?["ids"]?.Values<string>().ToList();
+            return found.Where(d => ids == null || ids.Contains((string)d["id"])).ToList();
         }
 
         private Tuple<Route, Dictionary<string, string>> Match(string method, string path)
