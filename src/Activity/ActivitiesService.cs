@@ -237,8 +237,7 @@ namespace Quanevio.Activity
         }
 
         /// <summary>
-        /// Unlike the site-wide list, this one can filter by target user but has no
-        /// compensated-only filter.
+        /// Unlike the site-wide list, this one can filter by target user.
         /// </summary>
         public List<ActivityDto> GetActivitiesByUser(ActivityGetListByUserOptions options, RequestOptions requestOptions)
         {
@@ -257,6 +256,7 @@ namespace Quanevio.Activity
                 .withGiftsOnly(options.WithGiftsOnly)
                 .withKPIsOnly(options.WithKPIsOnly)
                 .withRejectedOnly(options.WithRejectedOnly)
+                .withCompensatedOnly(options.WithCompensatedOnly)
                 .withTargetUser(options.WithTargetUser)
                 .withExceptions(options.WithExceptions)
                 .populated(options.Populated)

@@ -32,7 +32,7 @@ namespace Quanevio.User {
     /// A null options throws NullReferenceException on the first property read.
     /// </summary>
     public IList<ActivityDto> GetActivities(UserGetActivitiesOptions options, RequestOptions requestOptions) {
-      // Every option goes to the builder, null ones included; WithTargetUser is not passed.
+      // Every option goes to the builder, null ones included.
       var urlBuilder = new APIUrlBuilder()
       .SetUuidUrl(USER_ACTIVITIES_URI, options.SiteUrl, options.Uuid)
       .page(options.Page)
@@ -50,6 +50,7 @@ namespace Quanevio.User {
       .withRejectedOnly(options.WithRejectedOnly)
       .withExceptions(options.WithExceptions)
       .withCompensatedOnly(options.WithCompensatedOnly)
+      .withTargetUser(options.WithTargetUser)
       .populated(options.Populated)
       .startDate(options.StartDate)
       .endDate(options.EndDate)

@@ -193,7 +193,8 @@ namespace StandInApi
             switch (route.Action)
             {
                 case "create":
-                    reply = Store(route, fields, body ?? new JObject(), true);
+                    var created = Store(route, fields, body ?? new JObject(), true);
+                    reply = route.Reply == "status" ? ok : created;
                     return 200;
                 case "list":
                     reply = Page(found, query, route.Reply);
@@ -238,13 +239,19 @@ namespace StandInApi
                     reply = copy;
                     return 200;
                 case "record":
-                    foreach (var target in body?["ids"] != null ? Named(found, body) : new List<JObject> { doc })
+                    var targets = Named(found, body);
+                    foreach (var target in targets)
                     {
                         var calls = target["calls"] as JArray ?? new JArray();
-                        calls.Add(new JObject { ["call"] = route.Name, ["body"] = body });
+                        calls.Add(new JObject { ["call"] = method + " " + path, ["body"] = body });
                         target["calls"] = calls;
                     }
-                    reply = route.Reply == "doc" ? doc : ok;
+                    reply = route.Reply == "doc" ? doc : route.Reply == "bulk" ? new JObject
+                    {
+                        ["numOfRejected"] = targets.Count,
+                        ["numOfFailed"] = 0,
+                        ["rejected"] = new JArray(targets.Select(t => new JObject { ["activityId"] = t["id"], ["status"] = ok }))
+                    } : ok;
                     return 200;
                 default:
                     reply = doc;
@@ -493,8 +500,9 @@ namespace StandInApi
         }
 
         /// <summary>
-        /// One line of the route table: METHOD TEMPLATE ACTION COLLECTION [placeholder=field …]
-        /// [reply shape: array, cursor, offset or one for lists; status or doc for record].
+        /// One line of the route table: METHOD TEMPLATE ACTION COLLECTION [placeholder=field …, where
+        /// the field - matches nothing] [reply: array, cursor, offset or one for lists; status, doc
+        /// or bulk for the others].
         /// </summary>
         private class Route
         {
@@ -508,7 +516,7 @@ namespace StandInApi
                 segments = words[1].Trim('/').Split('/');
                 Action = words[2];
                 Collection = words[3];
-                Reply = Action == "list" ? "array" : "status";
+                Reply = Action == "list" ? "array" : Action == "record" ? "status" : "doc";
                 foreach (var word in words.Skip(4))
                 {
                     var pair = word.Split('=');
@@ -522,7 +530,6 @@ namespace StandInApi
                     }
                 }
                 Literals = segments.Count(s => !s.StartsWith("{"));
-                Name = segments.Last(s => !s.StartsWith("{"));
             }
 
             public string Method { get; }
@@ -530,7 +537,6 @@ namespace StandInApi
             public string Collection { get; }
             public string Reply { get; }
             public int Literals { get; }
-            public string Name { get; }
 
             /// <summary>The fields named by the placeholders, or null where the path doesn't fit.</summary>
             public Dictionary<string, string> Bind(string[] path)
@@ -545,7 +551,11 @@ namespace StandInApi
                     if (segments[i].StartsWith("{"))
                     {
                         var name = segments[i].Trim('{', '}');
-                        fields[fieldOf.TryGetValue(name, out var field) ? field : name] = path[i];
+                        var field = fieldOf.TryGetValue(name, out var mapped) ? mapped : name;
+                        if (field != "-")
+                        {
+                            fields[field] = path[i];
+                        }
                     }
                     else if (segments[i] != path[i])
                     {

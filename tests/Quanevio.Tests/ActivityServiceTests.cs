@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Linq;
+using Quanevio.Activity;
+using Quanevio.Common.Model;
+using Xunit;
+
+namespace Quanevio.Tests
+{
+    [Collection("stand-in")]
+    public class ActivityServiceTests
+    {
+        private readonly StandInFixture api;
+
+        public ActivityServiceTests(StandInFixture api)
+        {
+            this.api = api;
+        }
+
+        [Fact]
+        public void ActivitiesCreateGetListRejectAndAwardBounties()
+        {
+            var activities = api.Client.Activities;
+            var data = activities.NewActivityRequestData();
+            data.Uuid = "gus";
+            data.Attrs = new ActivityBehaviourAttrsData { Verb = "visit" };
+#pragma warning disable CS0618
+            var visit = activities.Create("acts1", data);
+#pragma warning restore CS0618
+            var bounty = activities.CreateAsync("acts1", new ActivityRequestData { Uuid = "hal", Attrs = new ActivityBountyAttrs { State = "open" } });
+
+            var read = activities.Get(visit.Id);
+            Assert.Equal(visit.Id, read.Id);
+            Assert.Equal("visit", Assert.IsType<ActivityBehaviourAttrs>(read.Attrs).Verb);
+            Assert.True(read.IsBehaviour);
+            Assert.Equal("open", Assert.IsType<ActivityBountyAttrs>(activities.Get(bounty.Id).Attrs).State);
+            Assert.Equal(2, activities.GetActivities("acts1").Count);
+            Assert.Equal(bounty.Id, activities.GetActivitiesByUser(new ActivityGetListByUserOptions { SiteUrl = "acts1", Uuid = "hal", WithCompensatedOnly = true }).Single().Id);
+            Assert.Contains("withCompensatedOnly=true", api.Server.LastUrl.Query);
+
+            api.Load("{'/v2/activities/" + bounty.Id + "/status': {'status': 'processed'}}");
+            Assert.Equal("processed", activities.GetProcessingStatus(bounty.Id).Status);
+            Assert.Equal("ok", activities.BountyAward(bounty.Id, "gus").Status);
+            Assert.Equal("ok", activities.BountyCancel(bounty.Id).Status);
+            var reject = activities.NewRejectActivityRequestData();
+            reject.Reason = "spam";
+            Assert.Equal("ok", activities.Reject(visit.Id, reject).Status);
+            var bulk = activities.RejectBulk("acts1", new RejectActivityCriteriaRequestData { Reason = "cleanup" });
+            Assert.Equal(2, bulk.NumOfRejected);
+            Assert.Equal(new[] { visit.Id, bounty.Id }, bulk.Rejected.Select(r => r.ActivityId));
+        }
+    }
+}
