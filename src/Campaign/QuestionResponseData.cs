@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Quanevio.Campaign
 {
     /// <summary>
-    /// The answer to one question. SelectedOptions, Response and MatrixResponse are all optional,
+    /// The answer to one question. SelectedOptions, Response and MatrixResponses are all optional,
     /// and no check here requires any one of them.
     /// </summary>
     public class QuestionResponseData : HasInitialisedData
@@ -13,7 +13,7 @@ namespace Quanevio.Campaign
         private string questionId;
         private IList<string> selectedOptions;
         private string response;
-        private IList<MatrixResponseData> matrixResponse;
+        private IList<MatrixResponseData> matrixResponses;
 
         /// <summary>
         /// Kept out of the JSON so the list of set fields is never sent as a field itself.
@@ -51,12 +51,12 @@ namespace Quanevio.Campaign
         /// <summary>
         /// Per-row answers, used in place of SelectedOptions for matrix questions.
         /// </summary>
-        public IList<MatrixResponseData> MatrixResponse {
-            get => matrixResponse;
+        public IList<MatrixResponseData> MatrixResponses {
+            get => matrixResponses;
             set
             {
-                this.InitialisedFields.Add("matrixResponse");
-                this.matrixResponse = value;
+                this.InitialisedFields.Add("matrixResponses");
+                this.matrixResponses = value;
             }
         }
     }

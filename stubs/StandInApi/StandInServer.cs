@@ -193,7 +193,21 @@ namespace StandInApi
             switch (route.Action)
             {
                 case "create":
-                    var created = Store(route, fields, body ?? new JObject(), true);
+                case "start":
+                    body = body ?? new JObject();
+                    if (route.Settings)
+                    {
+                        body["settings"] = body.DeepClone();
+                    }
+                    var created = Store(route, fields, body, true);
+                    if (route.Action == "start")
+                    {
+                        // A session started from a distribution belongs to that distribution's campaign.
+                        created["campaignId"] = created["campaignId"] ?? Of(collections, "distributions")
+                            .FirstOrDefault(d => Matches(d["id"], (string)created["distributionId"]))?["campaignId"];
+                        reply = Active(created);
+                        return 200;
+                    }
                     reply = route.Reply == "status" ? ok : created;
                     return 200;
                 case "list":
@@ -225,8 +239,25 @@ namespace StandInApi
             switch (route.Action)
             {
                 case "update":
-                    doc.Merge(body ?? new JObject(), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+                    var merge = new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace };
+                    doc.Merge(body ?? new JObject(), merge);
+                    if (route.Settings)
+                    {
+                        ((JObject)doc["settings"]).Merge(body ?? new JObject(), merge);
+                    }
                     reply = doc;
+                    return 200;
+                case "page":
+                    var responses = doc["responses"] as JArray ?? new JArray();
+                    var index = (int?)doc["pageIndex"] ?? 0;
+                    if (route.Reply == "next")
+                    {
+                        responses.Add(body);
+                        index++;
+                    }
+                    doc["responses"] = responses;
+                    doc["pageIndex"] = route.Reply == "previous" ? Math.Max(0, index - 1) : index;
+                    reply = Active(doc);
                     return 200;
                 case "delete":
                     Remove(route.Collection, doc);
@@ -257,6 +288,23 @@ namespace StandInApi
                     reply = doc;
                     return 200;
             }
+        }
+
+        /// <summary>
+        /// A session as its respondent sees it: the campaign's page at the session's page index,
+        /// and the answers given so far.
+        /// </summary>
+        private JObject Active(JObject session)
+        {
+            var pages = Of(collections, "pages").Where(p => Matches(p["campaignId"], (string)session["campaignId"])).ToList();
+            var index = (int?)session["pageIndex"] ?? 0;
+            var answers = (session["responses"] as JArray ?? new JArray()).SelectMany(r => r["responses"] ?? new JArray());
+            return new JObject
+            {
+                ["id"] = session["id"],
+                ["currentPage"] = index < pages.Count ? pages[index] : null,
+                ["previousAnswers"] = new JArray(answers)
+            };
         }
 
         /// <summary>The documents whose ids the body lists, or all found where it lists none.</summary>
@@ -501,8 +549,9 @@ namespace StandInApi
 
         /// <summary>
         /// One line of the route table: METHOD TEMPLATE ACTION COLLECTION [placeholder=field …, where
-        /// the field - matches nothing] [reply: array, cursor, offset or one for lists; status, doc
-        /// or bulk for the others].
+        /// the field - matches nothing] [settings: the body is kept under "settings" as well]
+        /// [reply: array, cursor, offset or one for lists; status, doc or bulk for the others;
+        /// next, previous or current for a session's page].
         /// </summary>
         private class Route
         {
@@ -524,6 +573,10 @@ namespace StandInApi
                     {
                         fieldOf[pair[0]] = pair[1];
                     }
+                    else if (word == "settings")
+                    {
+                        Settings = true;
+                    }
                     else
                     {
                         Reply = word;
@@ -537,6 +590,7 @@ namespace StandInApi
             public string Collection { get; }
             public string Reply { get; }
             public int Literals { get; }
+            public bool Settings { get; }
 
             /// <summary>The fields named by the placeholders, or null where the path doesn't fit.</summary>
             public Dictionary<string, string> Bind(string[] path)
