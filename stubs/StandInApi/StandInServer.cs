@@ -252,7 +252,7 @@ namespace StandInApi
                     var index = (int?)doc["pageIndex"] ?? 0;
                     if (route.Reply == "next")
                     {
-                        responses.Add(body);
+                        responses.Add(body ?? new JObject());
                         index++;
                     }
                     doc["responses"] = responses;
