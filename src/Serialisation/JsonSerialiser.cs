@@ -27,9 +27,10 @@ namespace Quanevio.Serialisation
                 TypeNameHandling = TypeNameHandling.None
             };
             // Unknown response fields are ignored, so extra fields returned by the server do not
-            // break parsing.
+            // break parsing. Date text is kept as the server sent it.
             deserialiserSettings = new JsonSerializerSettings
             {
+                DateParseHandling = DateParseHandling.None,
                 NullValueHandling = NullValueHandling.Include,
                 DefaultValueHandling = DefaultValueHandling.Include,
                 MissingMemberHandling = MissingMemberHandling.Ignore,

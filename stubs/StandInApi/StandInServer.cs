@@ -71,18 +71,18 @@ namespace StandInApi
 
         public void LoadFile(string path)
         {
-            Load(JObject.Parse(File.ReadAllText(path)));
+            Load(File.ReadAllText(path));
         }
 
         /// <summary>
         /// Stores the documents of each collection path, e.g. "/v1/site1/behaviours": [ … ], with
         /// the path's placeholder values as fields, as a create through that path would.
         /// </summary>
-        public void Load(JObject data)
+        public void Load(string json)
         {
             lock (collections)
             {
-                foreach (var entry in data.Properties())
+                foreach (var entry in Parse(json).Properties())
                 {
                     var match = Match("GET", entry.Name) ?? throw new ArgumentException("No route for " + entry.Name);
                     var items = entry.Value as JArray ?? new JArray(entry.Value);
@@ -91,6 +91,15 @@ namespace StandInApi
                         Store(match.Item1, match.Item2, (JObject)item.DeepClone());
                     }
                 }
+            }
+        }
+
+        /// <summary>Makes every token issued so far invalid, as their expiry would.</summary>
+        public void ForgetTokens()
+        {
+            lock (collections)
+            {
+                tokens.Clear();
             }
         }
 
@@ -195,6 +204,12 @@ namespace StandInApi
                 case "create":
                 case "start":
                     body = body ?? new JObject();
+                    if (body["attrs"]?["metadata"] is JObject metadata)
+                    {
+                        // Behaviour metadata is sent as a map and kept as a list.
+                        body["attrs"]["metadata"] = new JArray(metadata.Properties()
+                            .Select(p => new JObject { ["key"] = p.Name, ["values"] = p.Value }));
+                    }
                     if (route.Settings)
                     {
                         body["settings"] = body.DeepClone();
@@ -202,6 +217,10 @@ namespace StandInApi
                     var created = Store(route, fields, body, true);
                     if (route.Action == "start")
                     {
+                        if (body["uuid"] != null)
+                        {
+                            created["userIdentification"] = new JObject { ["user"] = new JObject { ["uuid"] = body["uuid"] } };
+                        }
                         // A session started from a distribution belongs to that distribution's campaign.
                         created["campaignId"] = created["campaignId"] ?? Of(collections, "distributions")
                             .FirstOrDefault(d => Matches(d["id"], (string)created["distributionId"]))?["campaignId"];
@@ -232,7 +251,7 @@ namespace StandInApi
                     return 200;
             }
 
-            if (doc == null)
+            if (doc == null && !(route.Action == "record" && !fields.ContainsKey("id")))
             {
                 return NotFound("No " + route.Collection + " at " + path, out reply);
             }
@@ -245,6 +264,22 @@ namespace StandInApi
                     {
                         ((JObject)doc["settings"]).Merge(body ?? new JObject(), merge);
                     }
+                    reply = doc;
+                    return 200;
+                case "fields":
+                    var list = doc["customFields"] as JArray ?? new JArray();
+                    var named = route.Reply == "image"
+                        ? new JArray(new JObject { ["fieldName"] = body["fieldName"], ["value"] = body["fileName"] })
+                        : (JArray)body["customFields"];
+                    foreach (var field in named)
+                    {
+                        list.Where(f => (string)f["fieldName"] == (string)field["fieldName"]).ToList().ForEach(f => f.Remove());
+                        if (route.Reply != "delete")
+                        {
+                            list.Add(field);
+                        }
+                    }
+                    doc["customFields"] = list;
                     reply = doc;
                     return 200;
                 case "page":
@@ -270,7 +305,7 @@ namespace StandInApi
                     reply = copy;
                     return 200;
                 case "record":
-                    var targets = Named(found, body);
+                    var targets = route.Reply == "bulk" ? found.Where(d => Fits(d, body)).ToList() : Named(found, body);
                     foreach (var target in targets)
                     {
                         var calls = target["calls"] as JArray ?? new JArray();
@@ -302,9 +337,30 @@ namespace StandInApi
             return new JObject
             {
                 ["id"] = session["id"],
-                ["currentPage"] = index < pages.Count ? pages[index] : null,
+                ["currentPage"] = index < pages.Count ? Rendered(pages[index]) : null,
                 ["previousAnswers"] = new JArray(answers)
             };
+        }
+
+        /// <summary>A page with its attributes at the top and its questions listed.</summary>
+        private JObject Rendered(JObject page)
+        {
+            var rendered = (JObject)page.DeepClone();
+            rendered.Merge(page["attributes"]);
+            rendered["questions"] = new JArray(Of(collections, "questions")
+                .Where(q => Matches(q["pageId"], (string)page["id"]))
+                .Select(q => new JObject { ["questionId"] = q["id"], ["text"] = q["text"], ["attributes"] = q["attributes"] }));
+            return rendered;
+        }
+
+        /// <summary>
+        /// Whether a document fits the criteria: every criterion it also has, other than the
+        /// reason given, holds one of the criterion's values.
+        /// </summary>
+        private static bool Fits(JObject doc, JObject criteria)
+        {
+            return (criteria ?? new JObject()).Properties().Where(c => c.Name != "reason" && doc[c.Name] != null)
+                .All(c => (c.Value as JArray ?? new JArray(c.Value)).Any(v => Matches(doc[c.Name], (string)v)));
         }
 
         /// <summary>The documents whose ids the body lists, or all found where it lists none.</summary>
@@ -477,7 +533,7 @@ namespace StandInApi
             if (!type.StartsWith("multipart/"))
             {
                 var text = Encoding.UTF8.GetString(bytes.ToArray());
-                return string.IsNullOrWhiteSpace(text) ? null : JObject.Parse(text);
+                return string.IsNullOrWhiteSpace(text) ? null : Parse(text);
             }
 
             var result = new JObject();
@@ -511,11 +567,20 @@ namespace StandInApi
                 }
                 else if (name == "data")
                 {
-                    result.Merge(JObject.Parse(Encoding.UTF8.GetString(content)));
+                    result.Merge(Parse(Encoding.UTF8.GetString(content)));
                 }
                 at = next;
             }
             return result;
+        }
+
+        /// <summary>Reads JSON keeping date text as it is.</summary>
+        private static JObject Parse(string json)
+        {
+            using (var reader = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None })
+            {
+                return JObject.Load(reader);
+            }
         }
 
         private static string Header(string headers, string start, string end = "\"")
@@ -551,7 +616,7 @@ namespace StandInApi
         /// One line of the route table: METHOD TEMPLATE ACTION COLLECTION [placeholder=field …, where
         /// the field - matches nothing] [settings: the body is kept under "settings" as well]
         /// [reply: array, cursor, offset or one for lists; status, doc or bulk for the others;
-        /// next, previous or current for a session's page].
+        /// next, previous or current for a session's page; put, delete or image for custom fields].
         /// </summary>
         private class Route
         {

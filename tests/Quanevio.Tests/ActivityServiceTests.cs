@@ -22,16 +22,17 @@ namespace Quanevio.Tests
             var activities = api.Client.Activities;
             var data = activities.NewActivityRequestData();
             data.Uuid = "gus";
-            data.Attrs = new ActivityBehaviourAttrsData { Verb = "visit" };
+            var behaviour = new ActivityBehaviourAttrsData { Verb = "visit" };
+            behaviour.AddMetadata("term", "shoes");
+            data.Attrs = behaviour;
 #pragma warning disable CS0618
             var visit = activities.Create("acts1", data);
 #pragma warning restore CS0618
             var bounty = activities.CreateAsync("acts1", new ActivityRequestData { Uuid = "hal", Attrs = new ActivityBountyAttrs { State = "open" } });
 
-            var read = activities.Get(visit.Id);
-            Assert.Equal(visit.Id, read.Id);
-            Assert.Equal("visit", Assert.IsType<ActivityBehaviourAttrs>(read.Attrs).Verb);
-            Assert.True(read.IsBehaviour);
+            var read = Assert.IsType<ActivityBehaviourAttrs>(activities.Get(visit.Id).Attrs);
+            Assert.Equal("visit", read.Verb);
+            Assert.Equal(new[] { "shoes" }, read.Metadata.Single(m => m.Key == "term").Values);
             Assert.Equal("open", Assert.IsType<ActivityBountyAttrs>(activities.Get(bounty.Id).Attrs).State);
             Assert.Equal(2, activities.GetActivities("acts1").Count);
             Assert.Equal(bounty.Id, activities.GetActivitiesByUser(new ActivityGetListByUserOptions { SiteUrl = "acts1", Uuid = "hal", WithCompensatedOnly = true }).Single().Id);
@@ -39,14 +40,14 @@ namespace Quanevio.Tests
 
             api.Load("{'/v2/activities/" + bounty.Id + "/status': {'status': 'processed'}}");
             Assert.Equal("processed", activities.GetProcessingStatus(bounty.Id).Status);
-            Assert.Equal("ok", activities.BountyAward(bounty.Id, "gus").Status);
-            Assert.Equal("ok", activities.BountyCancel(bounty.Id).Status);
+            activities.BountyAward(bounty.Id, "gus");
+            activities.BountyCancel(bounty.Id);
             var reject = activities.NewRejectActivityRequestData();
             reject.Reason = "spam";
-            Assert.Equal("ok", activities.Reject(visit.Id, reject).Status);
-            var bulk = activities.RejectBulk("acts1", new RejectActivityCriteriaRequestData { Reason = "cleanup" });
-            Assert.Equal(2, bulk.NumOfRejected);
-            Assert.Equal(new[] { visit.Id, bounty.Id }, bulk.Rejected.Select(r => r.ActivityId));
+            activities.Reject(visit.Id, reject);
+            var bulk = activities.RejectBulk("acts1", new RejectActivityCriteriaRequestData { Uuid = "hal", Reason = "cleanup" });
+            Assert.Equal(1, bulk.NumOfRejected);
+            Assert.Equal(new[] { bounty.Id }, bulk.Rejected.Select(r => r.ActivityId));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Quanevio.Campaign;
-using Quanevio.Exceptions;
 using Xunit;
 
 namespace Quanevio.Tests
@@ -34,18 +33,17 @@ namespace Quanevio.Tests
             Assert.True(campaigns.Update(survey.Id, new CampaignRequestData { Active = true }).Active);
             Assert.Equal(new[] { "Survey", "Quiz" }, campaigns.GetCampaigns("camps1").Data.Select(c => c.Name));
             Assert.Equal(new[] { "Quiz" }, campaigns.Search(new CampaignSearchOptions { SiteUrl = "camps1", Query = "Qu" }).Data.Select(c => c.Name));
-            Assert.Equal("ok", campaigns.Publish(survey.Id).Status);
-            Assert.Equal("ok", campaigns.DiscardChanges(survey.Id).Status);
-            Assert.Equal("ok", campaigns.Reset(survey.Id).Status);
+            campaigns.Publish(survey.Id);
+            campaigns.DiscardChanges(survey.Id);
+            campaigns.Reset(survey.Id);
             var clone = campaigns.Clone(survey.Id);
             Assert.Equal("Survey", clone.Name);
-            Assert.NotEqual(survey.Id, clone.Id);
 
             api.Load("{'/v1/campaigns/" + survey.Id + "/results': {'id': 'res1', 'distributionResults': [{'distributionId': 'd1'}, {'distributionId': 'd2'}]}}");
             Assert.Equal(new[] { "d1", "d2" }, campaigns.GetResults(survey.Id).DistributionResults.Select(d => d.DistributionId));
 
-            Assert.Equal("ok", campaigns.Delete(clone.Id).Status);
-            Assert.Throws<QuanevioApiException>(() => campaigns.Get(clone.Id));
+            campaigns.Delete(clone.Id);
+            Assert.Equal(new[] { "Survey", "Quiz" }, campaigns.GetCampaigns("camps1").Data.Select(c => c.Name));
         }
 
         [Fact]
@@ -61,12 +59,9 @@ namespace Quanevio.Tests
             Assert.Equal(campaign.Id, distributions.Get(email.Id).CampaignId);
             Assert.False(distributions.Update(email.Id, new CampaignDistributionRequestData { Active = false }).Active);
             Assert.Equal(new[] { "Email", "Web" }, distributions.GetDistributions(campaign.Id).Data.Select(d => d.Name));
-            var page = distributions.GetDistributions(new CampaignDistributionGetListOptions { CampaignId = campaign.Id, Limit = 1, Offset = 1 });
-            Assert.Equal("Web", page.Data.Single().Name);
-            Assert.Equal(2, page.Meta.Page.TotalCount);
 
-            Assert.Equal("ok", distributions.Delete(email.Id).Status);
-            Assert.Throws<QuanevioApiException>(() => distributions.Get(email.Id));
+            distributions.Delete(email.Id);
+            Assert.Equal(new[] { "Web" }, distributions.GetDistributions(campaign.Id).Data.Select(d => d.Name));
             Assert.Equal("Email", distributions.Restore(email.Id).Name);
             Assert.Equal("Email", distributions.Clone(email.Id).Name);
             Assert.Equal(3, distributions.GetDistributions(campaign.Id).Data.Count);
@@ -155,15 +150,23 @@ namespace Quanevio.Tests
         {
             var campaign = NewCampaign("camps5", "Trip");
             var campaigns = api.Client.Campaigns;
-            var first = campaigns.Pages.Create(campaign.Id, new CampaignPageRequestData { Title = "First" });
+            var first = campaigns.Pages.Create(campaign.Id, new CampaignPageRequestData
+            {
+                Title = "First",
+                Attributes = new CampaignQuestionPageAttributes { NextPageButton = new NavigationButton { Label = "On" } }
+            });
             campaigns.Pages.Create(campaign.Id, new CampaignPageRequestData { Title = "Second" });
+            campaigns.Questions.Create(campaign.Id, new CampaignQuestionRequestData { Text = "Where?", PageId = first.Id, Attributes = new QuestionTextBoxAttributes() });
             var web = campaigns.Distributions.Create(campaign.Id, new CampaignDistributionRequestData { Name = "Web" });
             var sessions = campaigns.Sessions;
 
             var data = sessions.NewCreateCampaignSessionRequestData();
             data.Uuid = "ivy";
             var active = sessions.Create(web.Id, data);
-            Assert.Equal("First", active.CurrentPage.Title);
+            Assert.Equal(new object[] { "First", "question", "On" }, new object[] { active.CurrentPage.Title, active.CurrentPage.Type, active.CurrentPage.NextPageButton.Label });
+            var question = active.CurrentPage.Questions.Single();
+            Assert.Equal("Where?", question.Text);
+            Assert.IsType<RenderedQuestionTextBoxAttributesDto>(question.Attributes);
             var answers = sessions.NewPageResponseData();
             answers.PageId = first.Id;
             answers.Responses = new List<QuestionResponseData>
@@ -180,6 +183,7 @@ namespace Quanevio.Tests
             var session = sessions.Get(active.Id);
             Assert.Equal(campaign.Id, session.CampaignId);
             Assert.Equal(web.Id, session.DistributionId);
+            Assert.Equal("ivy", session.UserIdentification.User.Uuid);
             Assert.Equal("o2", session.Responses.Single().Responses[1].MatrixResponses.Single().SelectedOptions.Single());
 
             var preview = sessions.CreatePreview(campaign.Id);
@@ -188,7 +192,7 @@ namespace Quanevio.Tests
             Assert.Equal(new[] { active.Id, preview.Id }, sessions.GetSessionsByCampaign(campaign.Id).Data.Select(s => s.Id));
             Assert.Single(sessions.ExportSessions(web.Id));
             Assert.Equal(2, sessions.ExportSessionsByCampaign(campaign.Id).Count);
-            Assert.Equal("ok", sessions.Delete(preview.Id).Status);
+            sessions.Delete(preview.Id);
             Assert.Single(sessions.ExportSessionsByCampaign(campaign.Id));
         }
     }

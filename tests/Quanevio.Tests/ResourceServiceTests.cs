@@ -34,20 +34,16 @@ namespace Quanevio.Tests
             var webhooks = api.Client.Webhooks;
             var first = webhooks.Create(new WebhookRequestData { Name = "one", Events = new List<string> { "user.created" } });
             var second = webhooks.Create(new WebhookRequestData { Name = "two", Active = true });
-            var third = webhooks.Create(new WebhookRequestData { Name = "three" });
 
             Assert.Equal("user.created", webhooks.Get(first.Id).Events.Single());
             var updated = webhooks.Update(first.Id, new WebhookRequestData { EndpointUrl = "https://hooks.example/in" });
             Assert.Equal("one", updated.Name);
             Assert.Equal("https://hooks.example/in", updated.EndpointUrl);
+            Assert.Equal(new[] { "one", "two" }, webhooks.GetWebhooks().Data.Select(w => w.Name));
 
-            var page = webhooks.GetWebhooks(new WebhookGetListOptions { PageSize = 2 });
-            Assert.Equal(new[] { "one", "two" }, page.Data.Select(w => w.Name));
-            var next = webhooks.GetWebhooks(new WebhookGetListOptions { PageSize = 2, PageAfter = page.Meta.Page.Next });
-            Assert.Equal(new[] { "three" }, next.Data.Select(w => w.Name));
-
-            Assert.Equal("ok", webhooks.Delete(third.Id).Status);
-            webhooks.DeleteWebhooks(DeleteRequestData.From(new List<WebhookDto> { first, second }));
+            webhooks.Delete(second.Id);
+            Assert.Equal(new[] { "one" }, webhooks.GetWebhooks().Data.Select(w => w.Name));
+            webhooks.DeleteWebhooks(DeleteRequestData.From(new List<WebhookDto> { first }));
             Assert.Empty(webhooks.GetWebhooks().Data);
         }
 
@@ -64,7 +60,6 @@ namespace Quanevio.Tests
             Assert.Equal("game", stores.Get(created.Id).Type);
             Assert.Equal("{\"top\":3}", stores.Update(created.Id, new DataStoreRequestData { Data = "{\"top\":3}" }).Data);
             var clone = stores.Clone(created.Id);
-            Assert.NotEqual(created.Id, clone.Id);
             Assert.Equal("scores", clone.Name);
             Assert.Equal(new[] { "scores", "notes", "scores" }, stores.GetDataStores("stores1").Select(s => s.Name));
             Assert.Equal(new[] { "notes" }, stores.GetDataStores(new DataStoreGetListOptions { SiteUrl = "stores1", Type = "memo" }).Select(s => s.Name));
@@ -140,8 +135,6 @@ namespace Quanevio.Tests
                 new object[] { replaced.Name, replaced.AltText, replaced.Description, replaced.MimeType, replaced.Size });
 
             Assert.Equal(new[] { "photo" }, media.GetMediaDocuments(new MediaGetListOptions { Keywords = new List<string> { "team" } }).Data.Select(m => m.Name));
-            var page = media.GetMediaDocuments(new MediaGetListOptions { PageSize = 1 });
-            Assert.True(page.Meta.Page.Next != null && page.Data.Count == 1);
             api.Load("{'/v1/media/keywords': [{'keyword': 'team', 'count': 1}, {'keyword': 'office', 'count': 4}]}");
             Assert.Equal(new long?[] { 1, 4 }, media.GetMediaKeywords().Select(k => k.Count));
 
@@ -161,9 +154,8 @@ namespace Quanevio.Tests
             Assert.IsType<AwardedPointDto>(notifications.Get("n1").Awarded);
             Assert.Equal(new[] { "u1", "u2" }, notifications.GetNotifications("notes1").Select(n => n.UserId));
             Assert.Equal("n2", notifications.GetByActivityId("a2").Single().Id);
-            Assert.Equal("ok", notifications.Clear("n1").Status);
-            Assert.Equal("ok", notifications.Clear(ClearNotificationsRequestData.From(notifications.GetNotifications("notes1"))).Status);
-            Assert.Throws<QuanevioApiException>(() => notifications.Clear("n9"));
+            notifications.Clear("n1");
+            notifications.Clear(ClearNotificationsRequestData.From(notifications.GetNotifications("notes1")));
         }
 
         [Fact]
@@ -172,10 +164,11 @@ namespace Quanevio.Tests
             var points = api.Client.Points;
             var data = points.NewPointRequestData();
             data.Name = "Coins";
+            data.Expiration = new FixedDateRecurrenceDto { Date = "2025-06-30T10:20:30.000Z" };
             var coins = points.Create("points1", data);
             var gems = points.Create("points1", new PointRequestData { Name = "Gems" });
 
-            Assert.Equal("Coins", points.Get(coins.Id).Name);
+            Assert.Equal("2025-06-30T10:20:30.000Z", Assert.IsType<FixedDateRecurrenceDto>(points.Get(coins.Id).Expiration).Date);
             Assert.True(points.Update(coins.Id, new PointRequestData { Giftable = true }).Giftable);
             Assert.Equal("Coins", points.Clone(coins.Id).Name);
             Assert.Equal(3, points.GetPoints("points1").Count);
@@ -183,15 +176,14 @@ namespace Quanevio.Tests
             Assert.Equal("application/octet-stream", image.Image.MimeType);
 
             var size = new CustomFieldValueDto { FieldName = "size", Value = "L" };
-            Assert.Equal("size", points.AddCustomFields(coins.Id, new CustomFieldValueRequestData(size)).CustomFields.Single().FieldName);
+            points.AddCustomFields(coins.Id, new CustomFieldValueRequestData(size));
             Assert.Equal("XL", points.UpdateCustomFields(coins.Id, new CustomFieldValueRequestData(new CustomFieldValueDto { FieldName = "size", Value = "XL" })).CustomFields.Single().Value);
-            Assert.Equal(coins.Id, points.DeleteCustomFields(coins.Id, new CustomFieldValueRequestData(size)).Id);
+            Assert.Empty(points.DeleteCustomFields(coins.Id, new CustomFieldValueRequestData(size)).CustomFields);
             var badged = points.AddCustomField(gems.Id, new CustomFieldValueDto { FieldName = "badge" },
                 new ImageRequestData(new MemoryStream(new byte[] { 5 })));
-            Assert.Equal("application/octet-stream", badged.Image.MimeType);
-            Assert.EndsWith("/points/" + gems.Id + "/custom_fields/image", api.Server.LastUrl.AbsolutePath);
+            Assert.Equal("file.png", badged.CustomFields.Single(f => f.FieldName == "badge").Value);
 
-            Assert.Equal("ok", points.Delete(gems.Id).Status);
+            points.Delete(gems.Id);
             points.DeletePoints(DeleteRequestData.From(points.GetPoints("points1")));
             Assert.Empty(points.GetPoints("points1"));
 

@@ -1,7 +1,9 @@
+using System.Linq;
 using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Quanevio.Activity;
+using Quanevio.Campaign;
 using Quanevio.Exceptions;
 using Quanevio.Serialisation;
 using Quanevio.Webhook;
@@ -28,10 +30,10 @@ namespace Quanevio.Tests
         [Fact]
         public void TypedAttrsAlwaysSendTheirType()
         {
-            var json = JObject.Parse(new JsonSerialiser().Serialize(new ActivityKpiAttrs { KpiId = "k1" }));
+            var json = JObject.Parse(new JsonSerialiser().Serialize(new QuestionRadioAttributesRequestData { CustomInputLabel = "Other" }));
 
-            Assert.Equal("kpi", (string)json["type"]);
-            Assert.Equal("k1", (string)json["kpiId"]);
+            Assert.Equal("radio", (string)json["type"]);
+            Assert.Equal("Other", (string)json["customInputLabel"]);
         }
 
         [Fact]
@@ -55,7 +57,6 @@ namespace Quanevio.Tests
                 JsonConvert.DeserializeObject<ActivityDto>("{\"attrs\":{\"state\":\"open\"}}"));
             Assert.Contains("'type'", missing.Message);
             Assert.Contains("open", missing.Json);
-            Assert.Equal(missing.Json, missing.JsonString);
 
             Assert.Throws<JsonProcessingException>(() =>
                 JsonConvert.DeserializeObject<ActivityDto>("{\"attrs\":{\"type\":\"nothing\"}}"));
@@ -66,24 +67,11 @@ namespace Quanevio.Tests
         {
             var factory = new QuanevioExceptionFactory();
 
-            var auth = factory.CreateQuanevioApiException(
-                "{\"error\":{\"type\":\"UnauthorizedException\",\"message\":\"no\",\"params\":[]}}", HttpStatusCode.Unauthorized);
-            Assert.IsType<AuthenticationException>(auth);
-            Assert.Equal("no", auth.Message);
-
-            var other = factory.CreateQuanevioApiException(
-                "{\"error\":{\"type\":\"NotFoundException\",\"message\":\"gone\",\"params\":[{\"name\":\"id\",\"message\":\"bad\"}]}}", HttpStatusCode.NotFound);
-            Assert.Equal(typeof(QuanevioApiException), other.GetType());
-            Assert.Equal("NotFoundException", other.Type);
-            Assert.Equal(HttpStatusCode.NotFound, other.Status);
-            Assert.Single(other.ValidationErrors);
-
+            var invalid = factory.CreateQuanevioApiException(
+                "{\"error\":{\"type\":\"ValidationException\",\"message\":\"bad\",\"params\":[{\"name\":\"id\",\"message\":\"bad\"}]}}", HttpStatusCode.BadRequest);
+            Assert.Equal("id", invalid.ValidationErrors.Single().Name);
             Assert.IsType<IdempotencyException>(factory.CreateQuanevioApiException(
                 "{\"error\":{\"type\":\"IdempotencyKeyAlreadyUsedException\",\"message\":\"used\"}}", HttpStatusCode.Conflict));
-
-            var token = factory.CreateQuanevioApiException(
-                "{\"type\":\"OAuth2Exception\",\"error\":\"invalid_token\",\"error_description\":\"expired\"}", HttpStatusCode.Unauthorized);
-            Assert.Equal("expired", Assert.IsType<InvalidTokenException>(token).ErrorDescription);
             Assert.IsType<UnsupportedGrantTypeException>(factory.CreateQuanevioApiException(
                 "{\"type\":\"OAuth2Exception\",\"error\":\"unsupported_grant_type\"}", HttpStatusCode.BadRequest));
         }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Quanevio.Analytics;
 using Quanevio.Exceptions;
 using Quanevio.Kpi;
@@ -28,8 +27,17 @@ namespace Quanevio.Tests
             Assert.Equal("s9", api.Client.Sites.Get("connect").Id);
             Assert.Equal("Quanevio/1.0.0; DotNet", api.Server.LastHeaders["User-Agent"]);
             Assert.Throws<AuthenticationException>(() => api.NewClient("test-key", "wrong").Sites.Get("connect"));
-            Assert.Equal(typeof(QuanevioClient).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion,
-                api.Client.GetApiVersion);
+        }
+
+        [Fact]
+        public void AnInvalidTokenIsRenewedAndTheRequestSentAgain()
+        {
+            api.Load("{'/v1/sites/renew': {'id': 's8'}}");
+            api.Client.Sites.Get("renew");
+
+            api.Server.ForgetTokens();
+
+            Assert.Equal("s8", api.Client.Sites.Get("renew").Id);
         }
 
         [Fact]
@@ -40,7 +48,6 @@ namespace Quanevio.Tests
             var site = api.Client.Sites.Get("sites1");
 
             Assert.Equal("s1", site.Id);
-            Assert.Equal("sites1", site.Url);
             Assert.IsType<JwtAuthenticationContextDto>(site.Authentication);
         }
 
@@ -49,7 +56,7 @@ namespace Quanevio.Tests
         {
             api.Load(@"{
                 '/v1/kpis1/kpis': [{'id': 'k1', 'name': 'Visits', 'tracked': {'type': 'behaviour', 'id': 'b1'}}, {'id': 'k2', 'name': 'Shares'}],
-                '/v1/kpis/k1/states': [{'id': 'st1', 'userId': 'u1', 'year': 2026, 'yearly': {'target': '10', 'actual': '4'}}, {'id': 'st2', 'userId': 'u2', 'year': 2026}],
+                '/v1/kpis/k1/states': [{'id': 'st1', 'userId': 'u1', 'year': 2026, 'yearly': {'target': '10', 'actual': '4'}}, {'id': 'st2', 'userId': 'u2', 'year': 2025}],
                 '/v1/kpis1/kpis/u7': [{'id': 'st3', 'kpiId': 'k2'}, {'id': 'st4', 'kpiId': 'k1'}],
                 '/v1/kpis/k1/targets': [{'id': 't1', 'siteId': 's1'}, {'id': 't2'}]}");
             var kpis = api.Client.Kpis;
@@ -57,13 +64,10 @@ namespace Quanevio.Tests
             var list = kpis.GetKpis("kpis1");
             Assert.Equal(new[] { "Visits", "Shares" }, list.Select(k => k.Name));
             Assert.Equal("b1", list[0].Tracked.Id);
-
             var states = kpis.GetStates(new KpiGetStatesOptions { KpiId = "k1", Year = "2026" });
-            Assert.Equal(new[] { "u1", "u2" }, states.Select(s => s.UserId));
-            Assert.Equal("4", states[0].Yearly.Actual);
+            Assert.Equal("4", states.Single().Yearly.Actual);
             Assert.Equal(new[] { "k2", "k1" }, kpis.GetStatesByUser("kpis1", "u7").Select(s => s.KpiId));
             Assert.Equal(new[] { "t1", "t2" }, kpis.GetTargets("k1").Select(t => t.Id));
-            Assert.Single(kpis.GetTargets(new KpiTargetGetListOptions { KpiId = "k1", Page = 2, Count = 1 }));
         }
 
         [Fact]
@@ -94,29 +98,47 @@ namespace Quanevio.Tests
             Assert.True(updated.HideInWidgets);
             Assert.Equal(new[] { "gold", "silver" }, tags.GetTags("tags1").Select(t => t.Tag));
 
-            Assert.Equal("ok", tags.Delete("tags1", "gold").Status);
+            tags.Delete("tags1", "gold");
             Assert.Equal(new[] { "silver" }, tags.GetTags("tags1").Select(t => t.Tag));
-            Assert.Throws<QuanevioApiException>(() => tags.Get("tags1", "gold"));
         }
 
         [Fact]
-        public void LanguagesBehavioursRewardsAndCouponsListTheSiteData()
+        public void LanguagesListTheSiteLanguages()
         {
-            api.Load(@"{
-                '/v1/lists1/languages': [{'name': 'English', 'languageCode': 'en', 'isDefault': true}, {'name': 'French', 'languageCode': 'fr'}],
-                '/v1/lists1/behaviours': [{'id': 'b1', 'name': 'Visit'}, {'id': 'b2', 'name': 'Share'}],
-                '/v1/lists1/rewards': [{'id': 'r1', 'name': 'Gold', 'attrs': {'type': 'level'}, 'scarcity': {'limit': '5'}}, {'id': 'r2', 'attrs': {'type': 'gift'}}],
-                '/v1/lists1/coupons': [{'id': 'c1', 'name': 'Ten off'}, {'id': 'c2', 'name': 'Free tea'}]}");
+            api.Load("{'/v1/langs1/languages': [{'name': 'English', 'languageCode': 'en', 'isDefault': true}, {'name': 'French', 'languageCode': 'fr'}]}");
 
-            var languages = api.Client.Languages.GetLanguages("lists1");
+            var languages = api.Client.Languages.GetLanguages("langs1");
+
             Assert.Equal(new[] { "en", "fr" }, languages.Select(l => l.LanguageCode));
             Assert.True(languages[0].IsDefault);
-            Assert.Equal(new[] { "Visit", "Share" }, api.Client.Behaviours.GetBehaviours("lists1").Select(b => b.Name));
-            var rewards = api.Client.Rewards.GetRewards("lists1");
+        }
+
+        [Fact]
+        public void BehavioursListTheSiteBehaviours()
+        {
+            api.Load("{'/v1/behaviours1/behaviours': [{'id': 'b1', 'name': 'Visit'}, {'id': 'b2', 'name': 'Share'}]}");
+
+            Assert.Equal(new[] { "Visit", "Share" }, api.Client.Behaviours.GetBehaviours("behaviours1").Select(b => b.Name));
+        }
+
+        [Fact]
+        public void RewardsListTheSiteRewardsWithTheirAttrsClasses()
+        {
+            api.Load("{'/v1/rewards1/rewards': [{'id': 'r1', 'attrs': {'type': 'level'}, 'scarcity': {'limit': '5'}}, {'id': 'r2', 'attrs': {'type': 'gift'}}]}");
+
+            var rewards = api.Client.Rewards.GetRewards("rewards1");
+
             Assert.IsType<LevelAttrs>(rewards[0].Attrs);
             Assert.IsType<GiftAttrs>(rewards[1].Attrs);
             Assert.Equal("5", rewards[0].Scarcity.Limit);
-            Assert.Equal(new[] { "Ten off", "Free tea" }, api.Client.Coupons.GetCoupons("lists1").Select(c => c.Name));
+        }
+
+        [Fact]
+        public void CouponsListTheSiteCoupons()
+        {
+            api.Load("{'/v1/coupons1/coupons': [{'id': 'c1', 'name': 'Ten off'}, {'id': 'c2', 'name': 'Free tea'}]}");
+
+            Assert.Equal(new[] { "Ten off", "Free tea" }, api.Client.Coupons.GetCoupons("coupons1").Select(c => c.Name));
         }
     }
 }

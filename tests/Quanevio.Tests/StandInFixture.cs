@@ -1,5 +1,4 @@
 using System;
-using Newtonsoft.Json.Linq;
 using StandInApi;
 using Xunit;
 
@@ -37,7 +36,7 @@ namespace Quanevio.Tests
 
         public void Load(string json)
         {
-            Server.Load(JObject.Parse(json.Replace('\'', '"')));
+            Server.Load(json.Replace('\'', '"'));
         }
 
         public void Dispose()
