@@ -85,11 +85,11 @@ namespace Quanevio.Activity
         }
 
         /// <summary>
-        /// Empties the map, but the field stays listed in InitialisedFields.
+        /// Empties the map, if there is one, but the field stays listed in InitialisedFields.
         /// </summary>
         public void ClearMetadata()
         {
-            Metadata.Clear();
+            Metadata?.Clear();
         }
 
         public IList<PointStoreDto> AdhocPoints

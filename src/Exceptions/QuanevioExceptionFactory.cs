@@ -30,7 +30,8 @@ namespace Quanevio.Exceptions
             }
 
             var deserialized = JsonConvert.DeserializeObject<QuanevioErrorWrapper>(jsonResponse, _settings);
-            var quanevioError = deserialized.Error;
+            // An empty body, or one without the error envelope, gives an error with no type.
+            var quanevioError = deserialized?.Error ?? new QuanevioError();
 
             // Unknown or absent types fall through to the generic QuanevioApiException.
             switch (quanevioError.Type)

@@ -30,8 +30,8 @@ namespace Quanevio.Http
         protected string apiUrlPath = "api";
         private string accessTokenUrl = "/oauth/token";
         /// <summary>
-        /// Null until the first token fetch succeeds. Request uses this to decide whether to
-        /// authenticate before sending.
+        /// Null until the first token fetch succeeds, and again once the server rejects it. Request
+        /// uses this to decide whether to authenticate before sending.
         /// </summary>
         private string oauthToken;
         /// <summary>
@@ -213,7 +213,8 @@ namespace Quanevio.Http
         {
             ValidateRequestState(requestOptions);
 
-            if (oauthToken == null)
+            var freshToken = oauthToken == null;
+            if (freshToken)
             {
                 // The first call on this instance fetches a token. Later calls reuse it until the
                 // server reports it invalid.
@@ -229,11 +230,12 @@ namespace Quanevio.Http
                 // AuthenticationException are thrown to the caller as they are.
                 var exception = exceptionFactory.CreateQuanevioApiException(response.Content, response.StatusCode);
 
-                if (exception is InvalidTokenException)
+                if (exception is InvalidTokenException && !freshToken)
                 {
-                    // After a fresh token is fetched, the request is rebuilt from the original
-                    // arguments and sent again.
-                    EnsureValidToken();
+                    // The old token is dropped, so the request, rebuilt from the original
+                    // arguments and sent again, fetches a fresh one. A fresh token that is
+                    // rejected too is not retried.
+                    oauthToken = null;
                     return Request<T>(url, method, uriParameters, queryParameters, requestData, requestOptions);
                 }
 

@@ -94,6 +94,9 @@ namespace StandInApi
             }
         }
 
+        /// <summary>Issues tokens that the API then refuses, as a token without the needed scope would be.</summary>
+        public bool RefuseTokens { get; set; }
+
         /// <summary>Makes every token issued so far invalid, as their expiry would.</summary>
         public void ForgetTokens()
         {
@@ -181,7 +184,10 @@ namespace StandInApi
                 return 400;
             }
             var token = Guid.NewGuid().ToString("N");
-            tokens.Add(token);
+            if (!RefuseTokens)
+            {
+                tokens.Add(token);
+            }
             reply = new JObject { ["access_token"] = token, ["token_type"] = "bearer" };
             return 200;
         }

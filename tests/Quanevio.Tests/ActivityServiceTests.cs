@@ -23,6 +23,7 @@ namespace Quanevio.Tests
             var data = activities.NewActivityRequestData();
             data.Uuid = "gus";
             var behaviour = new ActivityBehaviourAttrsData { Verb = "visit" };
+            behaviour.ClearMetadata();
             behaviour.AddMetadata("term", "shoes");
             data.Attrs = behaviour;
 #pragma warning disable CS0618

@@ -3,6 +3,7 @@ using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Quanevio.Activity;
+using Quanevio.Analytics;
 using Quanevio.Campaign;
 using Quanevio.Exceptions;
 using Quanevio.Serialisation;
@@ -34,6 +35,8 @@ namespace Quanevio.Tests
 
             Assert.Equal("radio", (string)json["type"]);
             Assert.Equal("Other", (string)json["customInputLabel"]);
+            Assert.Equal("reward", (string)JObject.Parse(new JsonSerialiser().Serialize(new AnalyticsRewardAttrs()))["type"]);
+            Assert.Equal("user", (string)JObject.Parse(new JsonSerialiser().Serialize(new AnalyticsUserAttrs()))["type"]);
         }
 
         [Fact]
@@ -74,6 +77,8 @@ namespace Quanevio.Tests
                 "{\"error\":{\"type\":\"IdempotencyKeyAlreadyUsedException\",\"message\":\"used\"}}", HttpStatusCode.Conflict));
             Assert.IsType<UnsupportedGrantTypeException>(factory.CreateQuanevioApiException(
                 "{\"type\":\"OAuth2Exception\",\"error\":\"unsupported_grant_type\"}", HttpStatusCode.BadRequest));
+            Assert.Equal(HttpStatusCode.BadGateway, factory.CreateQuanevioApiException("", HttpStatusCode.BadGateway).Status);
+            Assert.Null(factory.CreateQuanevioApiException("{\"message\":\"Bad gateway\"}", HttpStatusCode.BadGateway).Type);
         }
     }
 }

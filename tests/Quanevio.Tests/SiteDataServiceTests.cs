@@ -38,6 +38,17 @@ namespace Quanevio.Tests
             api.Server.ForgetTokens();
 
             Assert.Equal("s8", api.Client.Sites.Get("renew").Id);
+
+            api.Server.ForgetTokens();
+            api.Server.RefuseTokens = true;
+            try
+            {
+                Assert.Throws<InvalidTokenException>(() => api.Client.Sites.Get("renew"));
+            }
+            finally
+            {
+                api.Server.RefuseTokens = false;
+            }
         }
 
         [Fact]
