@@ -1,13 +1,22 @@
 using System;
-using Newtonsoft.Json;
 
 namespace Quanevio.Exceptions
 {
     /// <summary>
-    /// Raised when JSON cannot be turned into a model, carrying the raw JSON text that failed.
+    /// Keeps the JSON text that failed, for diagnosis.
     /// </summary>
-    public partial class JsonProcessingException
+    public partial class JsonProcessingException : QuanevioException
     {
-        public string Json { get; private set; }
+        public JsonProcessingException(
+            string message,
+            string jsonString,
+            Exception innerException = null)
+            : base(message, innerException)
+        {
+            JsonString = jsonString;
+            Json = jsonString;
+        }
+
+        public string JsonString { get; }
     }
 }
