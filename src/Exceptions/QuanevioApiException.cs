@@ -9,24 +9,24 @@ namespace Quanevio.Exceptions
     /// </summary>
     public class QuanevioApiException : QuanevioException
     {
-        protected readonly QuanevioError d;
+        protected readonly QuanevioError quanevioError;
 
         public HttpStatusCode Status { get; }
 
         public QuanevioApiException(QuanevioError error, HttpStatusCode status, Exception innerException = null)
             : base(error.Message, innerException)
         {
-            d = error;
+            quanevioError = error;
             Status = status;
         }
 
-        public string Type => d.Type;
+        public string Type => quanevioError.Type;
 
         /// <summary>
         /// Overridden so Message always reflects the error object, not the base-class copy.
         /// </summary>
-        public override string Message => d.Message;
+        public override string Message => quanevioError.Message;
 
-        public List<ParameterError> ValidationErrors => d.ValidationErrors;
+        public List<ParameterError> ValidationErrors => quanevioError.ValidationErrors;
     }
 }

@@ -19,11 +19,10 @@ namespace Quanevio.Exceptions
         {
             get
             {
-                var validationErrors = ValidationErrors;
                 // Example: Message "Bad" with one error gives "Bad Errors: ParameterError [name=x,
                 // message=y]". With none, it is just "Bad".
-                return (validationErrors?.Count > 0)
-                    ? Message + " Errors: " + string.Join<ParameterError>(", ", validationErrors)
+                return (ValidationErrors?.Count > 0)
+                    ? Message + " Errors: " + string.Join<ParameterError>(", ", ValidationErrors)
                     : Message;
             }
         }

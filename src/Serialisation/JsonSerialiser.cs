@@ -48,8 +48,7 @@ namespace Quanevio.Serialisation
                     jsonTextWriter.QuoteChar = '"';
 
                     serializer.Serialize(jsonTextWriter, obj);
-                    var result = stringWriter.ToString();
-                    return result;
+                    return stringWriter.ToString();
                 }
             }
         }

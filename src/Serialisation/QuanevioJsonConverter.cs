@@ -79,7 +79,7 @@ namespace Quanevio.Serialisation
         private Type SearchGenericType(Type genericType, JObject jo, JsonSerializer serializer)
         {
             var attributes = genericType.GetCustomAttributes(false);
-            var discriminationAttribute = (string) attributes.OfType<ChildAttribute>().FirstOrDefault()?.AttributeName ?? "type";
+            var discriminationAttribute = attributes.OfType<ChildAttribute>().FirstOrDefault()?.AttributeName ?? "type";
 
             // A missing field and an empty value are both rejected.
             var strValue = jo[discriminationAttribute]?.ToString();
