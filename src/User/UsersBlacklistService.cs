@@ -54,9 +54,7 @@ namespace Quanevio.User
             APIUrlBuilder builder = new APIUrlBuilder().SetUuidUrl(USER_BLACKLIST_UUID_URI, siteUrl, uuid);
 
             // No body is sent; the target user is identified by the path alone.
-            Common.Model.ResponseStatus found = this.client.Request<Common.Model.ResponseStatus>(builder, DefaultHttpClient.HttpMethod.POST, requestOptions);
-
-            return found;
+            return this.client.Request<Common.Model.ResponseStatus>(builder, DefaultHttpClient.HttpMethod.POST, requestOptions);
         }
 
         /// <summary>
@@ -83,9 +81,7 @@ namespace Quanevio.User
         {
             APIUrlBuilder builder = new APIUrlBuilder().SetUuidUrl(USER_BLACKLIST_UUID_URI, siteUrl, uuid);
 
-            Common.Model.ResponseStatus found = this.client.Request<Common.Model.ResponseStatus>(builder, DefaultHttpClient.HttpMethod.DELETE, requestOptions);
-
-            return found;
+            return this.client.Request<Common.Model.ResponseStatus>(builder, DefaultHttpClient.HttpMethod.DELETE, requestOptions);
         }
 
         /// <summary>
@@ -135,10 +131,8 @@ namespace Quanevio.User
                 .props(options.Properties);
 
             // The list is deserialized as a concrete List and returned through the IList
-            // interface. The variable name has no bearing on the content.
-            List<UserDto> favorites = this.client.Request<List<UserDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-            
-            return favorites;
+            // interface.
+            return this.client.Request<List<UserDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
     }
 }

@@ -64,9 +64,7 @@ namespace Quanevio.User
                 .tagsJoin(options.TagsJoin)
                 .withPersonalization(options.WithPersonalization);
 
-            System.Collections.Generic.List<Coupon.CouponStateDto> found = this.client.Request<System.Collections.Generic.List<Coupon.CouponStateDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return found;
+            return this.client.Request<System.Collections.Generic.List<Coupon.CouponStateDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
 
         /// <summary>
@@ -118,9 +116,7 @@ namespace Quanevio.User
 
             // Returns a single object holding the categories, not a list. Callers must not treat
             // it as enumerable.
-            Coupon.CouponStatesDto found = this.client.Request<Coupon.CouponStatesDto>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return found;
+            return this.client.Request<Coupon.CouponStatesDto>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
     }
 }

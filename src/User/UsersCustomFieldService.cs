@@ -164,9 +164,7 @@ namespace Quanevio.User
 
             // This overload sends data as the request body, unlike the body-less GETs in the other
             // services.
-            UserDto user = this.client.Request<UserDto>(builder, method, data, requestOptions);
-
-            return user;
+            return this.client.Request<UserDto>(builder, method, data, requestOptions);
         }
 
         /// <summary>
@@ -202,9 +200,7 @@ namespace Quanevio.User
                 .withPersonalization(options.WithPersonalization);
 
             // Always POST; there is no update or delete path for image fields in this class.
-            UserDto user = this.client.Request<UserDto>(builder, DefaultHttpClient.HttpMethod.POST, image, requestOptions);
-
-            return user;
+            return this.client.Request<UserDto>(builder, DefaultHttpClient.HttpMethod.POST, image, requestOptions);
         }
 
     }

@@ -58,9 +58,7 @@ namespace Quanevio.User
                 .period(options.Period)
                 .year(options.Year);
 
-            System.Collections.Generic.IList<KpiStateDto> items = this.client.Request<System.Collections.Generic.List<KpiStateDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return items;
+            return this.client.Request<System.Collections.Generic.List<KpiStateDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
     }
 }

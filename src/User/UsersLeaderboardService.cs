@@ -65,9 +65,7 @@ namespace Quanevio.User
                 .tag(options.Tag)
                 .props(options.Properties);
 
-            LeaderboardDto item = this.client.Request<LeaderboardDto>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return item;
+            return this.client.Request<LeaderboardDto>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
     }
 }

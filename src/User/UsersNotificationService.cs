@@ -62,9 +62,7 @@ namespace Quanevio.User
                 .withActivities(options.WithActivities)
                 .withRead(options.WithRead);
 
-            System.Collections.Generic.IList<NotificationDto> items = this.client.Request<System.Collections.Generic.List<NotificationDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return items;
+            return this.client.Request<System.Collections.Generic.List<NotificationDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
 
         /// <summary>
@@ -91,9 +89,7 @@ namespace Quanevio.User
 
             // Sent without a body. The result reports only the outcome status, not the
             // notifications affected.
-            Common.Model.ResponseStatus found = this.client.Request<Common.Model.ResponseStatus>(builder, DefaultHttpClient.HttpMethod.POST, requestOptions);
-
-            return found;
+            return this.client.Request<Common.Model.ResponseStatus>(builder, DefaultHttpClient.HttpMethod.POST, requestOptions);
         }
     }
 }

@@ -70,9 +70,7 @@ namespace Quanevio.User
                 .pageBefore(options.PageBefore)
                 .expand(options.Expand);
 
-            var items = this.client.Request<Common.Model.CursorResponseEntity<PointWalletDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return items;
+            return this.client.Request<Common.Model.CursorResponseEntity<PointWalletDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
 
         /// <summary>
@@ -151,9 +149,7 @@ namespace Quanevio.User
                 .pageBefore(options.PageBefore)
                 .expand(options.Expand);
 
-            var items = this.client.Request<Common.Model.CursorResponseEntity<PointTransactionDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return items;
+            return this.client.Request<Common.Model.CursorResponseEntity<PointTransactionDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
 
         /// <summary>
@@ -206,9 +202,7 @@ namespace Quanevio.User
                 .pageBefore(options.PageBefore)
                 .expand(options.Expand);
 
-            var items = this.client.Request<Common.Model.CursorResponseEntity<PointTransactionDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return items;
+            return this.client.Request<Common.Model.CursorResponseEntity<PointTransactionDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
 
         /// <summary>
@@ -260,9 +254,7 @@ namespace Quanevio.User
                 .pageBefore(options.PageBefore)
                 .expand(options.Expand);
 
-            var items = this.client.Request<Common.Model.CursorResponseEntity<PointTransactionDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
-
-            return items;
+            return this.client.Request<Common.Model.CursorResponseEntity<PointTransactionDto>>(builder, DefaultHttpClient.HttpMethod.GET, requestOptions);
         }
 
     }
