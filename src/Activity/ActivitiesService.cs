@@ -146,12 +146,12 @@ namespace Quanevio.Activity
         /// </summary>
         public ActivityDto Get(string activityId, RequestOptions requestOptions)
         {
-            ActivityGetOptions activityGetActivitiesOptions = new ActivityGetOptions
+            ActivityGetOptions options = new ActivityGetOptions
             {
                 ActivityId = activityId
             };
 
-            return Get(activityGetActivitiesOptions, requestOptions);
+            return Get(options, requestOptions);
         }
 
         public ActivityDto Get(ActivityGetOptions options)
