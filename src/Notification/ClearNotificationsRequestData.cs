@@ -19,9 +19,7 @@ namespace Quanevio.Notification
             var ids = new List<string>();
             foreach (var aggregate in aggregates)
             {
-                // The cast is redundant given the T : AggregateDto constraint.
-                var dto = (AggregateDto) aggregate;
-                ids.Add(dto.Id);
+                ids.Add(aggregate.Id);
             }
 
             return new ClearNotificationsRequestData(ids);
