@@ -8,6 +8,6 @@ namespace Quanevio.Exceptions
     /// </summary>
     public partial class JsonProcessingException
     {
-        public string Json { get; private set; }
+        public string Json => JsonString;
     }
 }

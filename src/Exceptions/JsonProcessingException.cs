@@ -14,7 +14,6 @@ namespace Quanevio.Exceptions
             : base(message, innerException)
         {
             JsonString = jsonString;
-            Json = jsonString;
         }
 
         public string JsonString { get; }
